@@ -13,6 +13,10 @@ namespace HelloPrevalence2
 	{
 		public static IClock Clock;
 		public static PeopleManager PManager;
+		public static void Main()
+		{
+			HelloPrevalence2();
+		}
 		public static void ShowPeoples()
 		{
 			int z;
