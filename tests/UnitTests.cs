@@ -26,12 +26,13 @@ namespace HelloPrevalence2.Tests
 		[Fact]
 		public void AddShowAndRemove()
 		{
-			string output = Run("2\nAnn\nann@x\n2000-01-02\n2\nBob\nbob@x\n2001-03-04\n6\n4\nAnn\n6\n9\n");
+			string output = Run("2\nCid\ncid@x\nnot a date\n2\nAnn\nann@x\n2000-01-02\n2\nBob\nbob@x\n2001-03-04\n6\n4\nAnn\n6\n9\n");
 			int removal = output.LastIndexOf("Type people name:");
 			Assert.Contains("ann@x", output.Substring(0, removal));
 			Assert.Contains("bob@x", output.Substring(0, removal));
 			Assert.DoesNotContain("Ann", output.Substring(removal));
 			Assert.Contains("Bob <bob@x>", output.Substring(removal));
+			Assert.DoesNotContain("Cid", output);
 		}
 		[Fact]
 		public void RestartReplaysTheLog()

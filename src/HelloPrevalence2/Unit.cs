@@ -51,9 +51,13 @@ namespace HelloPrevalence2
 			Console.WriteLine("Type people email:");
 			email = Console.ReadLine();
 			Console.WriteLine("Type birthdate people:");
-			// A date string that cannot be parsed throws here and is not caught, ending the
-			// program before anything is stored.
-			birthDate = Convert.ToDateTime(Console.ReadLine());
+			// A date string that cannot be parsed stores nothing and goes back to the menu.
+			if(!DateTime.TryParse(Console.ReadLine(), out birthDate))
+			{
+				Console.WriteLine("Invalid date...");
+				Console.WriteLine("");
+				return;
+			}
 
 			// The time comes from the engine clock rather than DateTime.Now, so replaying the
 			// logged command reproduces the same value.
