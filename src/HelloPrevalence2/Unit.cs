@@ -28,8 +28,7 @@ namespace HelloPrevalence2
 
 			peoples = PManager.Peoples;
 			// An empty list gives -1, so the loop body never runs.
-			int tmpFor1 = peoples.Count - 1;
-			for(z = 0; z <= tmpFor1; z++)
+			for(z = 0; z <= peoples.Count - 1; z++)
 			{
 				people = (People)peoples[z];
 				Console.WriteLine(people.ToString());
