@@ -83,7 +83,7 @@ namespace HelloPrevalence2
 			// The engine replays the data folder on startup, so PManager already holds every
 			// person saved by earlier runs.
 			SimplePrevalenceEngine pEngine = new ProxiedPrevalenceEngine(typeof(PeopleManager), Path.Combine(Environment.CurrentDirectory,"data"));
-			PManager = ((PeopleManager)(pEngine.PrevalentSystem));
+			PManager = (PeopleManager)pEngine.PrevalentSystem;
 			Clock = SimplePrevalenceEngine.Clock;
 
 			int op = 0;
